@@ -337,7 +337,7 @@ namespace App7
 
 
             SqliteCommand dbcmd01 = new SqliteCommand(select, dbcon);
-            SqliteDataReader reader01 = dbcmd01.ExecuteReader();
+            SqliteDataReader reader01;
 
             // The same open-range rule as above, but here the end bound is not lowered.
             if (end != start)
@@ -410,7 +410,7 @@ namespace App7
             List<AuthorClass> tableItems = new List<AuthorClass>();
 
             SqliteCommand dbcmd01 = new SqliteCommand(select, dbcon);
-            SqliteDataReader reader01 = dbcmd01.ExecuteReader();
+            SqliteDataReader reader01;
             dbcmd01 = new SqliteCommand("SELECT tit,id FROM title WHERE lvl = 1", dbcon);
             reader01 = dbcmd01.ExecuteReader();
             while (reader01.Read())
@@ -498,7 +498,7 @@ namespace App7
             //3.2- Read data
             //Remember: First Open, Second Execute Query, Third Exexute Reader
             SqliteCommand dbcmd01 = new SqliteCommand(select, dbcon);
-            SqliteDataReader reader01 = dbcmd01.ExecuteReader();
+            SqliteDataReader reader01;
             // Unequal bounds use an inclusive BETWEEN. Equal bounds mean id > start.
             if (end != start)
                 select = string.Format("select  nass,id  from book where  id between {0} and {1}  and nass like '%' || @search || '%'", start,end);

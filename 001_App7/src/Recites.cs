@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using Android.Graphics;
 using Android.Content;
-using Android.Database.Sqlite;
-using Android.Support.V4.Content;
 using Mono.Data.Sqlite;
 using Android.Preferences;
 using Android.Text;

@@ -105,6 +105,7 @@ namespace App7
             public const int i_7 = 2130837548;
             public const int i_8 = 2130837549;
             public const int i_9 = 2130837550;
+            public const int ic_drop_down_holo_light = 2130837598;
             public const int icn_about = 2130837551;
             public const int icn_about_select = 2130837552;
             public const int icn_fav = 2130837553;
@@ -165,25 +166,43 @@ namespace App7
 
         public class Id
         {
+            public const int BookMarkitem = 2131230801;
+            public const int Content = 2131230802;
+            public const int Fontsize = 2131230803;
             public const int Image = 2131230743;
             public const int Text = 2131230740;
             public const int Text1 = 2131230741;
             public const int Text2 = 2131230742;
             public const int Text3 = 2131230748;
+            public const int about = 2131230804;
+            public const int about_author = 2131230805;
+            public const int about_book = 2131230806;
+            public const int abouttxt = 2131230807;
+            public const int actionSearch = 2131230808;
+            public const int addButton = 2131230809;
             public const int back = 2131230771;
+            public const int biographi = 2131230810;
             public const int body = 2131230789;
             public const int bookmark = 2131230800;
+            public const int bookmrk = 2131230811;
             public const int both = 2131230720;
             public const int btnBookmark = 2131230787;
+            public const int btnIndex = 2131230812;
             public const int btnNext = 2131230786;
             public const int btnPerv = 2131230788;
             public const int btnSearch = 2131230746;
             public const int btnSearchHead = 2131230795;
+            public const int btnSowar = 2131230813;
             public const int btn_about = 2131230761;
+            public const int btn_about_book = 2131230814;
             public const int btn_aboutauthor = 2131230785;
             public const int btn_aboutbook = 2131230784;
+            public const int btn_author = 2131230815;
+            public const int btn_book = 2131230816;
             public const int btn_bookmarks = 2131230759;
+            public const int btn_download = 2131230817;
             public const int btn_facebook = 2131230737;
+            public const int btn_home = 2131230818;
             public const int btn_i3rabi = 2131230734;
             public const int btn_our_net = 2131230755;
             public const int btn_search = 2131230757;
@@ -193,31 +212,46 @@ namespace App7
             public const int btn_view_e3rab = 2131230776;
             public const int btn_view_saref = 2131230777;
             public const int btn_website = 2131230738;
+            public const int btnback = 2131230819;
             public const int btnbookmark = 2131230792;
+            public const int btnpre = 2131230820;
+            public const int btnsearch = 2131230821;
+            public const int button1 = 2131230822;
+            public const int button2 = 2131230823;
             public const int cell_relation = 2131230775;
             public const int choice = 2131230724;
+            public const int content_listView1 = 2131230824;
             public const int course_title_item = 2131230773;
             public const int dismiss = 2131230725;
+            public const int editTextSearch = 2131230825;
             public const int font = 2131230798;
             public const int footer = 2131230728;
             public const int frameLayout1 = 2131230782;
             public const int front = 2131230770;
+            public const int go = 2131230826;
             public const int headText = 2131230791;
             public const int header = 2131230731;
             public const int imageView1 = 2131230749;
             public const int imageView2 = 2131230751;
             public const int imageView3 = 2131230753;
+            public const int layQaems = 2131230827;
             public const int left = 2131230721;
+            public const int len_btn = 2131230828;
             public const int linearLayout1 = 2131230765;
             public const int linearLayout2 = 2131230729;
+            public const int linspinner = 2131230829;
             public const int list = 2131230763;
             public const int listView1 = 2131230796;
             public const int listView2 = 2131230790;
             public const int listViewSearch = 2131230747;
             public const int listViewbookmark = 2131230744;
+            public const int lstMyBooks = 2131230830;
             public const int none = 2131230722;
             public const int pageText = 2131230793;
             public const int pull_content = 2131230736;
+            public const int rel_cel = 2131230831;
+            public const int rel_num = 2131230832;
+            public const int rel_txt = 2131230833;
             public const int relationItemsListView = 2131230769;
             public const int relation_data_text = 2131230779;
             public const int relation_fixed_num = 2131230772;
@@ -228,24 +262,38 @@ namespace App7
             public const int scr_relation = 2131230768;
             public const int scrollableContents = 2131230732;
             public const int search = 2131230799;
+            public const int searchLayout = 2131230834;
             public const int search_bar = 2131230764;
+            public const int search_img = 2131230835;
             public const int search_show = 2131230797;
+            public const int search_txt = 2131230836;
             public const int seekBar1 = 2131230752;
+            public const int songProgressBar = 2131230837;
             public const int sub_more_titleView = 2131230730;
             public const int tableLayout1 = 2131230727;
+            public const int textSizeDialog = 2131230838;
             public const int textView1 = 2131230750;
+            public const int textView10 = 2131230839;
+            public const int textView163 = 2131230840;
+            public const int textView2 = 2131230841;
+            public const int textView3 = 2131230842;
             public const int topTitle = 2131230754;
+            public const int txt = 2131230843;
             public const int txtSearch = 2131230745;
             public const int txtSearchHead = 2131230794;
+            public const int txt_page = 2131230844;
             public const int txt_tabs = 2131230756;
             public const int txt_tabs1 = 2131230758;
             public const int txt_tabs2 = 2131230760;
             public const int txt_tabs3 = 2131230762;
+            public const int txt_vr = 2131230845;
+            public const int txtcount = 2131230846;
             public const int view_contact_descript = 2131230733;
             public const int view_relation_text = 2131230781;
             public const int vw_relation_bg = 2131230767;
             public const int vw_relation_data = 2131230766;
             public const int web = 2131230735;
+            public const int webView1 = 2131230847;
 
             static Id()
             {
@@ -263,18 +311,26 @@ namespace App7
             public const int aboutbook = 2130903041;
             public const int authors = 2130903042;
             public const int book = 2130903043;
+            public const int bookmark = 2130903057;
             public const int bookmarks = 2130903044;
             public const int content = 2130903045;
+            public const int CustomItemView = 2130903058;
             public const int CustomView = 2130903046;
             public const int font = 2130903047;
+            public const int l0_3 = 2130903059;
+            public const int layoutSearch = 2130903060;
             public const int list = 2130903048;
             public const int list_item = 2130903049;
             public const int Main = 2130903050;
             public const int mybook = 2130903051;
+            public const int mybook_r = 2130903061;
             public const int nass = 2130903052;
+            public const int recite = 2130903062;
             public const int Recities = 2130903053;
             public const int res_search = 2130903054;
             public const int search_result = 2130903055;
+            public const int setting = 2130903063;
+            public const int TextSizeDialog = 2130903064;
             public const int toast = 2130903056;
 
             static Layout()
@@ -289,8 +345,10 @@ namespace App7
 
         public class Menu
         {
+            public const int activity_recites = 2131165186;
             public const int menu = 2131165184;
             public const int nassmenu = 2131165185;
+            public const int OptionMenu = 2131165187;
 
             static Menu()
             {

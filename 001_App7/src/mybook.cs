@@ -8,8 +8,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 
-using App7.Models;
-using App7.Adapters;
 using Android.Content;
 using Android.Media;
 using Android.Preferences;

@@ -1,5 +1,4 @@
 using System.Dynamic;
 using System.Security.Cryptography;
 
-using Android.InputMethodServices;
 using Android.Runtime;

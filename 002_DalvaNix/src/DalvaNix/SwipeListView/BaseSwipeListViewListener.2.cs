@@ -1,6 +1,5 @@
 using System;
 
-using Android.Views.Animations;
 
 
 namespace DalvaNix.SwipeListView {
@@ -44,4 +43,42 @@ namespace DalvaNix.SwipeListView {
 		public float X { get; internal set; }
 		
 	}
+	
+	public class SwipeListViewOpenStartedEventArgs : EventArgs {
+		
+		public int Position { get; internal set; }
+		public int Action { get; internal set; }
+		public bool Right { get; internal set; }
+		
+	}
+	
+	public class SwipeListViewOpenedEventArgs : EventArgs {
+		
+		public int Position { get; internal set; }
+		public bool ToRight { get; internal set; }
+		
+	}
+	
+	public class SwipeListViewCloseStartedEventArgs : EventArgs {
+		
+		public int Position { get; internal set; }
+		public bool Right { get; internal set; }
+		
+	}
+	
+	public class SwipeListViewClosedEventArgs : EventArgs {
+		
+		public int Position { get; internal set; }
+		
+		/// <summary>
+		/// True when the row had been opened to the right.
+		/// </summary>
+		public bool FromRight { get; internal set; }
+		
+	}
+	
+	/// <summary>
+	/// Answers the swipe mode for a row at the start of a swipe; 0 keeps the list's mode.
+	/// </summary>
+	public delegate int SwipeListViewOnChangeSwipeModeHandler (int position);
 }

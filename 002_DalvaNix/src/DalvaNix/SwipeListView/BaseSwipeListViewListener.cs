@@ -2,7 +2,6 @@ using System;
 using System.Dynamic;
 using System.Security.Cryptography;
 
-using Android.InputMethodServices;
 using Android.Runtime;
 
 namespace DalvaNix.SwipeListView

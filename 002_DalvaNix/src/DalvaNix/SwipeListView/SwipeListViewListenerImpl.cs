@@ -61,9 +61,9 @@ namespace DalvaNix.SwipeListView
 
 		public void OnChoiceChanged(int position, bool selected)
 		{
-			EventHandler<ChoiceChangedEventArgs> handler = OnChoiceChangedHandler;
+			EventHandler<SwipeListViewChoiceChangedEventArgs> handler = OnChoiceChangedHandler;
 			if (handler != null)
-				handler(this.sender, new ChoiceChangedEventArgs(position, selected));
+				handler(this.sender, new SwipeListViewChoiceChangedEventArgs { Position = position, Selected = selected });
 		}
 
 		public void OnChoiceEnded()
@@ -82,23 +82,23 @@ namespace DalvaNix.SwipeListView
 
 		public void OnClickBackView(int position)
 		{
-			EventHandler<ClickBackViewEventArgs> handler = OnClickBackViewHandler;
+			EventHandler<SwipeListViewClickedEventArgs> handler = OnClickBackViewHandler;
 			if (handler != null)
-				handler(this.sender, new ClickBackViewEventArgs(position));
+				handler(this.sender, new SwipeListViewClickedEventArgs { Position = position });
 		}
 
 		public void OnClickFrontView(int position)
 		{
-			EventHandler<ClickFrontViewEventArgs> handler = OnClickFrontViewHandler;
+			EventHandler<SwipeListViewClickedEventArgs> handler = OnClickFrontViewHandler;
 			if (handler != null)
-				handler(this.sender, new ClickFrontViewEventArgs(position));
+				handler(this.sender, new SwipeListViewClickedEventArgs { Position = position });
 		}
 
 		public void OnClosed(int position, bool selected)
 		{
-			EventHandler<ClosedEventArgs> handler = OnClosedHandler;
+			EventHandler<SwipeListViewClosedEventArgs> handler = OnClosedHandler;
 			if (handler != null)
-				handler(this.sender, new ClosedEventArgs(position, selected));
+				handler(this.sender, new SwipeListViewClosedEventArgs { Position = position, FromRight = selected });
 		}
 
 		public void OnDismiss(int[] reverseSortedPositions)
@@ -131,30 +131,30 @@ namespace DalvaNix.SwipeListView
 
 		public void OnMove(int position, float x)
 		{
-			EventHandler<MoveEventArgs> handler = OnMoveHandler;
+			EventHandler<SwipeListViewMovedEventArgs> handler = OnMoveHandler;
 			if (handler != null)
-				handler(this.sender, new MoveEventArgs(position, x));
+				handler(this.sender, new SwipeListViewMovedEventArgs { Position = position, X = x });
 		}
 
 		public void OnOpened(int position, bool toRight)
 		{
-			EventHandler<OpenedEventArgs> handler = OnOpenedHandler;
+			EventHandler<SwipeListViewOpenedEventArgs> handler = OnOpenedHandler;
 			if (handler != null)
-				handler(this.sender, new OpenedEventArgs(position, toRight));
+				handler(this.sender, new SwipeListViewOpenedEventArgs { Position = position, ToRight = toRight });
 		}
 
 		public void OnStartClose(int position, bool right)
 		{
-			EventHandler<StartCloseEventArgs> handler = OnStartCloseHandler;
+			EventHandler<SwipeListViewCloseStartedEventArgs> handler = OnStartCloseHandler;
 			if (handler != null)
-				handler(this.sender, new StartCloseEventArgs(position, right));
+				handler(this.sender, new SwipeListViewCloseStartedEventArgs { Position = position, Right = right });
 		}
 
 		public void OnStartOpen(int position, int action, bool right)
 		{
-			EventHandler<StartOpenEventArgs> handler = OnStartOpenHandler;
+			EventHandler<SwipeListViewOpenStartedEventArgs> handler = OnStartOpenHandler;
 			if (handler != null)
-				handler(this.sender, new StartOpenEventArgs(position, action, right));
+				handler(this.sender, new SwipeListViewOpenStartedEventArgs { Position = position, Action = action, Right = right });
 		}
 
 		/// <summary>
@@ -187,17 +187,17 @@ namespace DalvaNix.SwipeListView
 		/// </summary>
 		public SwipeListViewOnChangeSwipeModeHandler OnChangeSwipeModeHandler;
 
-		public EventHandler<ChoiceChangedEventArgs> OnChoiceChangedHandler;
+		public EventHandler<SwipeListViewChoiceChangedEventArgs> OnChoiceChangedHandler;
 
 		public EventHandler OnChoiceEndedHandler;
 
 		public EventHandler OnChoiceStartedHandler;
 
-		public EventHandler<ClickBackViewEventArgs> OnClickBackViewHandler;
+		public EventHandler<SwipeListViewClickedEventArgs> OnClickBackViewHandler;
 
-		public EventHandler<ClickFrontViewEventArgs> OnClickFrontViewHandler;
+		public EventHandler<SwipeListViewClickedEventArgs> OnClickFrontViewHandler;
 
-		public EventHandler<ClosedEventArgs> OnClosedHandler;
+		public EventHandler<SwipeListViewClosedEventArgs> OnClosedHandler;
 
 		public EventHandler<DismissEventArgs> OnDismissHandler;
 
@@ -207,13 +207,13 @@ namespace DalvaNix.SwipeListView
 
 		public EventHandler OnListChangedHandler;
 
-		public EventHandler<MoveEventArgs> OnMoveHandler;
+		public EventHandler<SwipeListViewMovedEventArgs> OnMoveHandler;
 
-		public EventHandler<OpenedEventArgs> OnOpenedHandler;
+		public EventHandler<SwipeListViewOpenedEventArgs> OnOpenedHandler;
 
-		public EventHandler<StartCloseEventArgs> OnStartCloseHandler;
+		public EventHandler<SwipeListViewCloseStartedEventArgs> OnStartCloseHandler;
 
-		public EventHandler<StartOpenEventArgs> OnStartOpenHandler;
+		public EventHandler<SwipeListViewOpenStartedEventArgs> OnStartOpenHandler;
 	}
 
 }
