@@ -110,7 +110,7 @@ namespace Android.Runtime
 
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
 		{
-			return JavaSide.ToHandle (Call (jobject, jmethod, parms, IntPtr.Zero));
+			return JavaSide.HandleOf (Call (jobject, jmethod, parms, IntPtr.Zero));
 		}
 
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
@@ -130,7 +130,7 @@ namespace Android.Runtime
 
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
 		{
-			return JavaSide.ToHandle (Call (jobject, jmethod, parms, jclass));
+			return JavaSide.HandleOf (Call (jobject, jmethod, parms, jclass));
 		}
 
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms)
@@ -154,7 +154,7 @@ namespace Android.Runtime
 
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID)
 		{
-			return JavaSide.ToHandle (Field (jobject, jfieldID).GetValue (JavaSide.Resolve (jobject)));
+			return JavaSide.HandleOf (Field (jobject, jfieldID).GetValue (JavaSide.Resolve (jobject)));
 		}
 
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, int val)
@@ -175,7 +175,7 @@ namespace Android.Runtime
 
 		public static IntPtr NewArray (int[] array)
 		{
-			return array == null ? IntPtr.Zero : JavaSide.ToHandle ((int[]) array.Clone ());
+			return array == null ? IntPtr.Zero : JavaSide.HandleOf ((int[]) array.Clone ());
 		}
 
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)

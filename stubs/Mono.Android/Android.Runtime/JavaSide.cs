@@ -4,7 +4,6 @@
 // replacement class marked [JavaClass], an array or list, or the Java half of a managed subclass or
 // implementor, whose calls reach the managed code through the connectors of its Register attributes.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -474,16 +473,6 @@ namespace Android.Runtime
 				}
 			}
 			return values;
-		}
-
-		internal static IntPtr ToHandle (object value)
-		{
-			return HandleOf (value);
-		}
-
-		internal static IList ListOf (IntPtr handle)
-		{
-			return (IList) Resolve (handle);
 		}
 	}
 }
