@@ -409,8 +409,11 @@ namespace AndroidHost
 
 		static string Rest (string command, int words)
 		{
-			for (int i = 0; i < words; i++)
-				command = command.Substring (command.IndexOf (' ') + 1).TrimStart (' ');
+			// With fewer words than that the rest is empty (`type ID` alone clears the box).
+			for (int i = 0; i < words; i++) {
+				int space = command.IndexOf (' ');
+				command = space < 0 ? "" : command.Substring (space + 1).TrimStart (' ');
+			}
 			return command;
 		}
 
