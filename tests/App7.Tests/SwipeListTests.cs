@@ -30,8 +30,6 @@ namespace App7.Tests
 
 			public string GetAttributeValue (string ns, string name) => values.TryGetValue (name, out var v) ? v : null;
 			public int GetAttributeResourceValue (string ns, string name, int fallback) => name == "swipeFrontView" ? Front : name == "swipeBackView" ? Back : fallback;
-			public int GetAttributeIntValue (string ns, string name, int fallback) => int.TryParse (GetAttributeValue (ns, name), out var i) ? i : fallback;
-			public bool GetAttributeBooleanValue (string ns, string name, bool fallback) => bool.TryParse (GetAttributeValue (ns, name), out var b) ? b : fallback;
 		}
 
 		/// <summary>

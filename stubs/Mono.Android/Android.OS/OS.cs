@@ -1,6 +1,6 @@
 // Stand-in for Android's android.os (Mono.Android's Android.OS): bundles, external storage (the folder
-// named by the environment variable EXTERNAL_STORAGE, as on Android), the clocks and handlers, which
-// read the device's virtual clock and post to its main loop.
+// named by the environment variable EXTERNAL_STORAGE, as on Android) and the clock, which reads the
+// device's virtual clock.
 using System;
 using System.IO;
 using AndroidHost;
@@ -29,25 +29,6 @@ namespace Android.OS
 		public static long ElapsedRealtime ()
 		{
 			return Device.Current.Now;
-		}
-
-		public static long UptimeMillis ()
-		{
-			return Device.Current.Now;
-		}
-	}
-
-	public class Handler : Java.Lang.Object
-	{
-		public bool Post (Action action)
-		{
-			return PostDelayed (action, 0);
-		}
-
-		public bool PostDelayed (Action action, long delayMillis)
-		{
-			Device.Current.Post (action, delayMillis);
-			return true;
 		}
 	}
 }

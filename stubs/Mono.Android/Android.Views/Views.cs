@@ -342,7 +342,5 @@ namespace Android.Util
 	{
 		string GetAttributeValue (string namespaceURI, string name);
 		int GetAttributeResourceValue (string namespaceURI, string attribute, int defaultValue);
-		int GetAttributeIntValue (string namespaceURI, string attribute, int defaultValue);
-		bool GetAttributeBooleanValue (string namespaceURI, string attribute, bool defaultValue);
 	}
 }

@@ -62,10 +62,10 @@ namespace Android.Widget
 		internal override void Inflated (LayoutAttributes a)
 		{
 			base.Inflated (a);
-			var t = a.GetText ("text");
+			var t = a.Get ("text");
 			if (t != null)
 				Text = t;
-			Hint = a.GetText ("hint");
+			Hint = a.Get ("hint");
 			var s = a.Get ("textSize");
 			if (s != null)
 				size = LayoutAttributes.Number (s);

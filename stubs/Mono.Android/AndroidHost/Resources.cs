@@ -1,6 +1,6 @@
 // Stand-in for Android's resource system and layout inflater: the app's R class (its `Resource`
-// class, found by reflection), layouts and menus read from the XML under Resources/, strings from
-// Resources/values, assets from Assets/ and the package name from Properties/AndroidManifest.xml,
+// class, found by reflection), layouts and menus read from the XML under Resources/, assets from
+// Assets/ and the package name from Properties/AndroidManifest.xml,
 // all beside the running program (or beside the app's assembly).
 using System;
 using System.Collections.Generic;
@@ -19,8 +19,6 @@ namespace AndroidHost
 	{
 		readonly Type resource;
 		readonly string dir;
-		readonly Dictionary<string, int> madeIds = new Dictionary<string, int> ();
-		Dictionary<string, string> strings;
 
 		internal AppResources (Assembly app)
 		{
@@ -49,8 +47,7 @@ namespace AndroidHost
 		}
 
 		/// <summary>
-		/// The value of a resource reference such as "@+id/name" or "@drawable/icon". An id that
-		/// the R class lacks is given a new value, as aapt would give it one.
+		/// The value of a resource reference such as "@+id/name" or "@drawable/icon".
 		/// </summary>
 		internal int Resolve (string reference)
 		{
@@ -59,13 +56,9 @@ namespace AndroidHost
 			kind = kind.Substring (kind.IndexOf (':') + 1);
 			var name = reference.Substring (slash + 1);
 			var field = Kind (char.ToUpperInvariant (kind [0]) + kind.Substring (1))?.GetField (name, BindingFlags.Public | BindingFlags.Static);
-			if (field != null)
-				return (int) field.GetValue (null);
-			if (kind != "id")
+			if (field == null)
 				throw new InvalidOperationException ("android.content.res.Resources$NotFoundException: " + reference);
-			if (!madeIds.TryGetValue (name, out var id))
-				madeIds [name] = id = 0x7e000000 + madeIds.Count;
-			return id;
+			return (int) field.GetValue (null);
 		}
 
 		/// <summary>
@@ -74,36 +67,13 @@ namespace AndroidHost
 		internal string NameOf (string kind, int value)
 		{
 			var fields = Kind (kind)?.GetFields (BindingFlags.Public | BindingFlags.Static) ?? new FieldInfo [0];
-			var field = fields.FirstOrDefault (f => f.FieldType == typeof (int) && (int) f.GetValue (null) == value);
-			if (field != null)
-				return field.Name;
-			return kind == "Id" ? madeIds.FirstOrDefault (m => m.Value == value).Key : null;
+			return fields.FirstOrDefault (f => f.FieldType == typeof (int) && (int) f.GetValue (null) == value)?.Name;
 		}
 
 		internal int IdOf (string name)
 		{
 			var field = Kind ("Id")?.GetField (name, BindingFlags.Public | BindingFlags.Static);
-			if (field != null)
-				return (int) field.GetValue (null);
-			return madeIds.TryGetValue (name, out var id) ? id : -1;
-		}
-
-		/// <summary>
-		/// A text attribute's value: "@string/name" read from Resources/values.
-		/// </summary>
-		internal string Text (string value)
-		{
-			if (value == null || !value.StartsWith ("@string/", StringComparison.Ordinal))
-				return value?.Replace ("\\n", "\n");
-			if (strings == null) {
-				strings = new Dictionary<string, string> ();
-				var values = Path.Combine (dir, "Resources", "values");
-				foreach (var file in Directory.Exists (values) ? Directory.GetFiles (values, "*.xml") : new string [0]) {
-					foreach (var s in XDocument.Load (file).Root.Elements ("string"))
-						strings [(string) s.Attribute ("name")] = s.Value;
-				}
-			}
-			return strings.TryGetValue (value.Substring (8), out var text) ? text : throw new InvalidOperationException ("android.content.res.Resources$NotFoundException: " + value);
+			return field == null ? -1 : (int) field.GetValue (null);
 		}
 
 		XElement Load (string kind, string folder, int id)
@@ -136,10 +106,8 @@ namespace AndroidHost
 			if (view.Context == null)
 				view.Context = context;
 			view.Inflated (attrs);
-			foreach (var child in e.Elements ()) {
-				if (child.Name.LocalName != "requestFocus")
-					((ViewGroup) view).AddView (Create (child, context));
-			}
+			foreach (var child in e.Elements ())
+				((ViewGroup) view).AddView (Create (child, context));
 			return view;
 		}
 
@@ -161,7 +129,7 @@ namespace AndroidHost
 		{
 			foreach (var item in Load ("Menu", "menu", menuRes).Descendants ().Where (d => d.Name.LocalName == "item")) {
 				var a = new LayoutAttributes (item, this);
-				menu.Items.Add (new MenuItem { ItemId = a.Get ("id") == null ? 0 : Resolve (a.Get ("id")), Title = a.GetText ("title") });
+				menu.Items.Add (new MenuItem { ItemId = a.Get ("id") == null ? 0 : Resolve (a.Get ("id")), Title = a.Get ("title") });
 			}
 		}
 	}
@@ -185,11 +153,6 @@ namespace AndroidHost
 			return GetAttributeValue (null, name);
 		}
 
-		internal string GetText (string name)
-		{
-			return Resources.Text (Get (name));
-		}
-
 		/// <summary>
 		/// A number written with or without a unit ("20sp", "200dp", "80px"; 1 dp = 1 sp = 1 px).
 		/// </summary>
@@ -207,19 +170,6 @@ namespace AndroidHost
 		{
 			var value = GetAttributeValue (namespaceURI, attribute);
 			return value != null && value.StartsWith ("@", StringComparison.Ordinal) ? Resources.Resolve (value) : defaultValue;
-		}
-
-		public int GetAttributeIntValue (string namespaceURI, string attribute, int defaultValue)
-		{
-			var value = GetAttributeValue (namespaceURI, attribute);
-			float number;
-			return value != null && float.TryParse (value.TrimEnd ('d', 'i', 'p', 's', 'x', ' '), NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? (int) number : defaultValue;
-		}
-
-		public bool GetAttributeBooleanValue (string namespaceURI, string attribute, bool defaultValue)
-		{
-			var value = GetAttributeValue (namespaceURI, attribute);
-			return value == null ? defaultValue : value.Equals ("true", StringComparison.OrdinalIgnoreCase);
 		}
 	}
 }
