@@ -192,7 +192,7 @@ namespace App7
              TextView txtSearch = FindViewById<TextView>(Resource.Id.txtSearch);
           Intent nextactivity = new Intent(this, typeof(nass));
         
-        nextactivity.PutExtra("search", item.ServerName);
+        nextactivity.PutExtra("search", item.RealName);
         nextactivity.PutExtra("txtsearch", txtSearch.Text);
         StartActivity(nextactivity);
          

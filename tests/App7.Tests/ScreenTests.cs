@@ -162,7 +162,7 @@ namespace App7.Tests
 		}
 
 		[Fact]
-		public void J11_SearchAllBooksCountsPerBookAndOpensTheBookSearchOrAPage ()
+		public void J11_SearchAllBooksCountsPerBookAndOpensTheBookSearchOrItsFirstPage ()
 		{
 			var phone = At ("search_result");
 			Assert.Contains ("txtSearch EditText hint=\"بحث في جميع الكتب\"", phone.Screen);
@@ -176,11 +176,14 @@ namespace App7.Tests
 			Assert.Contains ("textView163 TextView \"نتائج البحث\"", screen);
 			Assert.Equal (new[] { "ومن أكثر ذكر الموت هان عليه {red}الصبر{/red} على الدنيا.", "[باب {red}الصبر{/red} على البلاء] البلاء للمؤمن تمحيص، فاصبروا تؤجروا." }, Texts (screen, "textView3"));
 
-			// The row's count (3) goes as the page id.
-			var page = Do (phone, "back", "tap listViewSearch 0");
+			// A row opens its book's first passage, even when the book has no match.
+			var page = Do (phone, "back", "tap listViewSearch 2");
 			Assert.StartsWith ("activity: nass", page);
-			Assert.Contains ("textView1 TextView \"\\n[فصل في فضل {red}الصبر{/red}]\\n", page);
+			Assert.Contains ("textView1 TextView \"مقدمة: \\n[مواعظ]\\nقصيرة لمن أراد أن يتعظ.\"", page);
 			Assert.Contains ("textView3 TextView \"صفحة 5\"", page);
+			page = Do (phone, "back", "tap listViewSearch 1");
+			Assert.StartsWith ("activity: nass", page);
+			Assert.Contains ("textView3 TextView \"صفحة 1\"", page);
 		}
 
 		[Fact]
