@@ -143,8 +143,7 @@ namespace Android.Runtime
 			if (assemblies == null) {
 				assemblies = new List<Assembly> ();
 				foreach (var path in Directory.GetFiles (AppDomain.CurrentDomain.BaseDirectory, "*.dll")) {
-					var file = Path.GetFileNameWithoutExtension (path);
-					if (file.StartsWith ("xunit", StringComparison.OrdinalIgnoreCase) || file.StartsWith ("Microsoft.", StringComparison.Ordinal) || file.StartsWith ("System.", StringComparison.Ordinal) || file.StartsWith ("testhost", StringComparison.Ordinal) || file.StartsWith ("Newtonsoft", StringComparison.Ordinal))
+					if (Foreign (Path.GetFileNameWithoutExtension (path)))
 						continue;
 					try {
 						Assembly.Load (AssemblyName.GetAssemblyName (path));
@@ -157,6 +156,14 @@ namespace Android.Runtime
 					assemblies.Add (a);
 			}
 			return assemblies;
+		}
+
+		/// <summary>
+		/// The framework's and the test host's assemblies, which hold no Java classes.
+		/// </summary>
+		static bool Foreign (string assemblyName)
+		{
+			return new [] { "mscorlib", "System", "Microsoft", "xunit", "testhost", "Newtonsoft" }.Any (prefix => assemblyName.StartsWith (prefix, StringComparison.OrdinalIgnoreCase));
 		}
 
 		static Dictionary<string, Type> javaTypes, registered;
@@ -174,8 +181,7 @@ namespace Android.Runtime
 					javaTypes = new Dictionary<string, Type> ();
 					registered = new Dictionary<string, Type> ();
 					foreach (var a in Assemblies ().ToList ()) {
-						var n = a.GetName ().Name;
-						if (n == "mscorlib" || n.StartsWith ("System", StringComparison.Ordinal) || n.StartsWith ("xunit", StringComparison.Ordinal) || n.StartsWith ("Microsoft", StringComparison.Ordinal))
+						if (Foreign (a.GetName ().Name))
 							continue;
 						Type[] types;
 						try {

@@ -113,13 +113,9 @@ namespace AndroidHost
 
 		static Type ViewType (string name)
 		{
-			Type type = null;
-			if (name.Contains ("."))
-				type = Java.Interop.TypeManager.GetJavaToManagedType (name.Replace ('.', '/'));
-			foreach (var ns in new [] { "Android.Widget.", "Android.Views.", "Android.Webkit." }) {
-				if (type == null && !name.Contains ("."))
-					type = typeof (View).Assembly.GetType (ns + name);
-			}
+			var type = name.Contains (".")
+				? Java.Interop.TypeManager.GetJavaToManagedType (name.Replace ('.', '/'))
+				: new [] { "Android.Widget.", "Android.Views.", "Android.Webkit." }.Select (ns => typeof (View).Assembly.GetType (ns + name)).FirstOrDefault (t => t != null);
 			if (type == null || !typeof (View).IsAssignableFrom (type))
 				throw new InvalidOperationException ("android.view.InflateException: Binary XML file: Error inflating class " + name);
 			return type;
