@@ -21,9 +21,9 @@ namespace App7
         private RelativeLayout Searchlayout;
         private List<AuthorClass> tableItems = new List<AuthorClass>();
         /// <summary>
-        /// Static, so the value is shared by every instance and the last OnCreate sets it.
+        /// The search mode this instance was opened with.
         /// </summary>
-        private static int pagenum;
+        private int pagenum;
         private string txtstart = "",txtend="", txt_Search = "",txt="";
 
         protected override void OnCreate(Bundle bundle)
@@ -518,7 +518,7 @@ namespace App7
 
                 try
                 {
-                    if (SearchName != null)
+                    if (SearchName != "")
                         nass = nass.Replace(SearchName, "<font color='red'>" + SearchName + "</font>");
                 }catch(Exception e)
                 {
@@ -532,6 +532,7 @@ namespace App7
                 Page.Add(id);
 
             }
+            reader01.Close();
 
             for (int i = 0; i < Table.Count; i++)
             {
@@ -591,6 +592,7 @@ namespace App7
                 MobileModelList.Add(new AuthorClass((Page[i]).ToString(), (Table[i]).ToString()));
             }
 
+            dbcon.Close();
             return MobileModelList;
 
 

@@ -72,6 +72,7 @@ namespace App7
 
                 // Calls the overload without a level, unlike the level-2 call made when the text
                 // changes.
+                lvl = 2;
                 tableItems = recitesn.AutherList(txtSearch.Text, start, end);
                 listView.Adapter = null;
                 listView.Adapter = new HomeScreenAdapter(this, tableItems);
@@ -84,6 +85,7 @@ namespace App7
                 mainIntent.PutExtra("txtsearch", txtSearch.Text);
                 LnaguageClass lang = new LnaguageClass();
 
+                lvl = 2;
                 tableItems = recitesn.AutherList(txtSearch.Text, 2, start, end);
                 listView.Adapter = null;
                 listView.Adapter = new HomeScreenAdapter(this, tableItems);
@@ -130,6 +132,8 @@ namespace App7
         {
             List<AuthorClass> items;
             Activity context;
+            // The end of the range that these rows lie in: the last row's children end there.
+            public string end = Recites.end;
             public HomeScreenAdapter(Activity context, List<AuthorClass> items)
                 : base()
             {
@@ -166,17 +170,20 @@ namespace App7
                 im1.SetImageResource(Resource.Drawable.ic_drop_down_holo_light);
 
 
-                // A recycled row view already has a handler from earlier binds. Each GetView call
-                // adds one more, so a single tap can run several handlers.
+                // Tag holds the row of the latest bind. Only a new row view gets the handler, and
+                // it reads the row from Tag, so a recycled view acts for the row it shows.
+                im1.Tag = position;
+                if (convertView == null)
                 im1.Click += delegate
                 {
+                    position = (int)im1.Tag;
 
                     intent = new Intent();
                     int lvl1 = 0;
                     try
                     {
                          // A child's range runs from this row's ServerName to the next row's. The
-                         // last row has no next row, so the catch uses the activity's end instead.
+                         // last row has no next row, so the catch uses the end of this list's range.
                          lvl1 = recitesn.AutherList(txtSearch.Text, lvl + 1, items[position].ServerName, items[position + 1].ServerName).Count;
                     }
                     catch (ArgumentOutOfRangeException e)
@@ -188,7 +195,7 @@ namespace App7
                         try
                         {
                             // lvl is incremented before the query. If that throws, the fallback
-                            // query still uses the new level, and nothing ever decrements lvl.
+                            // query still uses the new level. Typing or go sets lvl back to 2.
                             lvl++;
                             tableItems = recitesn.AutherList(txtSearch.Text, lvl, items[position].ServerName, items[position + 1].ServerName);
                         }catch(ArgumentOutOfRangeException e)
@@ -197,7 +204,7 @@ namespace App7
                         
                         
                         }
-                        listView.Adapter = new HomeScreenAdapter(context, tableItems);
+                        listView.Adapter = new HomeScreenAdapter(context, tableItems) { end = position + 1 < items.Count ? items[position + 1].ServerName : end };
                     }
                     else
                     {

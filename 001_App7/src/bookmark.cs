@@ -52,6 +52,7 @@ namespace App7
             List<String> Table = new List<String>();
             List<String> Page = new List<String>();
             List<String> Book = new List<String>();
+            List<String> Row = new List<String>();
 
 
 
@@ -59,8 +60,8 @@ namespace App7
             //3.2- Read data
             //Remember: First Open, Second Execute Query, Third Exexute Reader
             SqliteCommand dbcmd01 = new SqliteCommand(
-               string.Format("SELECT nass,page,book FROM bookmark    "), dbcon);
-            // Each row adds one entry to each of the three lists, so they always have the same
+               string.Format("SELECT nass,page,book,rowid FROM bookmark    "), dbcon);
+            // Each row adds one entry to each of the four lists, so they always have the same
             // length and index i refers to the same row in all of them.
             SqliteDataReader reader01 = dbcmd01.ExecuteReader();
             while (reader01.Read())
@@ -70,17 +71,19 @@ namespace App7
 
                 Page.Add(reader01["page"].ToString());
                 Book.Add(reader01["book"].ToString());
+                Row.Add(reader01["rowid"].ToString());
 
             }
+            reader01.Close();
 
 
 
             for (int i = 0; i < Table.Count; i++)
             {
                 // The argument order sets the mapping ServerName = page, RealName = passage text,
-                // Count = book. The adapter and both click handlers read the fields by this
-                // mapping.
-                Listbookmark.Add(new AuthorClass((Page[i]).ToString(), (Table[i]).ToString(), (Book[i]).ToString(), ""));
+                // Count = book, ImgUrl = rowid. The adapter and both click handlers read the fields
+                // by this mapping.
+                Listbookmark.Add(new AuthorClass((Page[i]).ToString(), (Table[i]).ToString(), (Book[i]).ToString(), (Row[i]).ToString()));
             }
 
             // An empty bookmark table closes the screen and shows a toast instead of an empty
@@ -141,11 +144,11 @@ namespace App7
                 //Delete Using EXECUTE NON QUERY
                 SqliteCommand dbcmd2 = new SqliteCommand();
                 dbcmd2.Connection = dbcon1;
-                // Rows are matched on page only, so every bookmark on that page is removed.
-                // Convert.ToInt32 throws FormatException if the stored page is not an integer.
-                string myquery2 = "delete from BOOKMARK where page=  " + Convert.ToInt32(item.ServerName);
+                // The row is matched on its rowid, so only this bookmark is removed.
+                string myquery2 = "delete from BOOKMARK where rowid = @rowid";
 
                 dbcmd2.CommandText = myquery2;
+                dbcmd2.Parameters.AddWithValue("@rowid", item.ImgUrl);
                 dbcmd2.CommandType = CommandType.Text;
                 dbcmd2.ExecuteNonQuery();
 

@@ -209,6 +209,7 @@ namespace App7
             SqliteConnection connection = new SqliteConnection(connectionString);
             // Opening the connection fails here if the file is absent at this path.
             connection.Open();
+            connection.Close();
 
 
 

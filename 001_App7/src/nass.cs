@@ -52,8 +52,6 @@ namespace App7
             var pageText = FindViewById<TextView>(Resource.Id.textView3);
 
             ISharedPreferences savedPreferences = PreferenceManager.GetDefaultSharedPreferences(this);
-            // The default of 23 differs from the default of 30 in the font-size dialog. Until a
-            // size is saved, the screen and the slider can therefore disagree.
             int savedFontSize = savedPreferences.GetInt("FontSize", 23);
             nasstext.TextSize = (float)savedFontSize;
 
@@ -136,8 +134,7 @@ namespace App7
                 cmd = new SqliteCommand(cmdstring, conn);
                 reader = cmd.ExecuteReader();
                 head = "";
-                // The reader is indexed without a Read() call first, so this line depends on the
-                // provider letting the current row be read before any advance.
+                reader.Read();
                 head = reader["tit"].ToString();
                 headText.Text = head;
             }
@@ -188,30 +185,28 @@ namespace App7
                     word = Intent.GetStringExtra("txtsearch");
                     // The assignment inside the argument advances pagetxt1 even when no row exists
                     // for the new _id. Repeated taps past the end keep counting up.
-                    cmd = new SqliteCommand(string.Format("SELECT nass,_id,page FROM book WHERE _id ={0}  ", pagetxt1 = pagetxt1 + 1), conn);
+                    cmd = new SqliteCommand(string.Format("SELECT nass,id,_id,page FROM book WHERE _id ={0}  ", pagetxt1 = pagetxt1 + 1), conn);
 
                     reader = cmd.ExecuteReader();
 
                     while (reader.Read())
                     {
                         index.Add(reader["nass"].ToString());
-                        pagetxt = reader["_id"].ToString();
+                        pagetxt = reader["id"].ToString();
                         pagenum = reader["page"].ToString();
 
 
                     }
-                    // When the next _id has no row, text keeps the previous page's content. The
-                    // earlier bracket replacements are then applied to it a second time.
+                    // When the next _id has no row, the page stays as it is.
                     try
                     {
                         text = index[0].ToString();
                     }
                     catch(ArgumentOutOfRangeException e)
                     {
-
+                        conn.Close();
+                        return;
                     }
-                    // pagetxt keeps its last value when no row was read, so page stays on the last
-                    // page found.
                     page = Convert.ToInt16(pagetxt);
 
                     text = text.Replace("]", "]<br>");
@@ -234,6 +229,7 @@ namespace App7
                         cmd = new SqliteCommand(cmdstring, conn);
                         reader = cmd.ExecuteReader();
                         head = "";
+                        reader.Read();
                         head = reader["tit"].ToString();
                         headText.Text = head;
                     }
@@ -279,14 +275,14 @@ namespace App7
                     word = Intent.GetStringExtra("txtsearch");
                     // Stops at _id 1. At or below 1 the counter is not decremented, and _id 1 is
                     // queried again.
-                    cmd = new SqliteCommand(string.Format("SELECT nass,_id,page FROM book WHERE _id ={0}  ", (pagetxt1 <= 1) ? 1 : (pagetxt1 = pagetxt1 - 1)), conn);
+                    cmd = new SqliteCommand(string.Format("SELECT nass,id,_id,page FROM book WHERE _id ={0}  ", (pagetxt1 <= 1) ? 1 : (pagetxt1 = pagetxt1 - 1)), conn);
 
                     reader = cmd.ExecuteReader();
 
                     while (reader.Read())
                     {
                         index.Add(reader["nass"].ToString());
-                        pagetxt = reader["_id"].ToString();
+                        pagetxt = reader["id"].ToString();
                         pagenum = reader["page"].ToString();
 
 
@@ -297,7 +293,8 @@ namespace App7
                     }
                     catch(ArgumentOutOfRangeException e)
                     {
-
+                        conn.Close();
+                        return;
                     }
                     page = Convert.ToInt16(pagetxt);
 
@@ -321,6 +318,7 @@ namespace App7
                         cmd = new SqliteCommand(cmdstring, conn);
                         reader = cmd.ExecuteReader();
                         head = "";
+                        reader.Read();
                         head = reader["tit"].ToString();
                         headText.Text = head;
                     }
@@ -359,18 +357,18 @@ namespace App7
 
                     SqliteCommand SqlPassword = new SqliteCommand();
                     SqlPassword.Connection = conn;
-                    string sqlInsert = "INSERT INTO BOOKMARK (page,nass) VALUES (@page, @nass)";
+                    string sqlInsert = "INSERT INTO BOOKMARK (page,nass,book) VALUES (@page, @nass,@book)";
 
                     SqlPassword.CommandText = sqlInsert;
                     SqlPassword.CommandType = CommandType.Text;
 
 
-                    // Stores the displayed page number, which differs from the "Add bookmark" menu
-                    // item, where page holds an _id. This insert also writes no book column.
-                    SqlPassword.Parameters.Add(new SqliteParameter("@page", Convert.ToInt32(pagenum)));
+                    // Stores the shown row's id and the heading, as the "Add bookmark" menu item does.
+                    SqlPassword.Parameters.Add(new SqliteParameter("@page", Convert.ToInt32(page)));
                     // nasstext.Text is the rendered text, without the HTML markup, while the menu
                     // path stores the marked-up text.
                     SqlPassword.Parameters.Add(new SqliteParameter("@nass", nasstext.Text));
+                    SqlPassword.Parameters.Add(new SqliteParameter("@book", head));
 
                     SqlPassword.ExecuteNonQuery();
 
@@ -429,7 +427,7 @@ namespace App7
                     SqlPassword.CommandType = CommandType.Text;
 
 
-                    // page holds the id or _id of the shown row, not the page number on screen.
+                    // page holds the id of the shown row, not the page number on screen.
                     SqlPassword.Parameters.Add(new SqliteParameter("@page", Convert.ToInt32(page)));
                     SqlPassword.Parameters.Add(new SqliteParameter("@nass", text));
                     SqlPassword.Parameters.Add(new SqliteParameter("@book", head));
@@ -437,11 +435,12 @@ namespace App7
                     
                     try
                     {
-                        // A failed insert is ignored, and the success toast below still appears.
                         SqlPassword.ExecuteNonQuery();
                     }catch(Exception e)
                     {
-
+                        conn.Close();
+                        Toast.MakeText(this, e.Message, ToastLength.Short).Show();
+                        return true;
                     }
                 
 
@@ -468,7 +467,7 @@ namespace App7
                     var seek1 = host.FindViewById<SeekBar>(Resource.Id.textSizeDialog);
 
                     ISharedPreferences preferences = PreferenceManager.GetDefaultSharedPreferences(this);
-                    int savedTextSize = preferences.GetInt("FontSize", 30);
+                    int savedTextSize = preferences.GetInt("FontSize", 23);
                     // Progress is set before Max. A saved value above the default maximum gets
                     // clamped and is not raised to 50.
                     seek1.Progress = savedTextSize;

@@ -74,13 +74,11 @@ namespace App7
                         int ps = (int)b.Tag;
                        
                         Intent nextactivity = new Intent(context, typeof(content));
-                        // The page number always comes from the first result row, whichever row's
-                        // button was tapped.
-                        nextactivity.PutExtra("page_num", items[0].RealName);
+                        nextactivity.PutExtra("page_num", items[ps].RealName);
                         nextactivity.PutExtra("end", items[ps].Count);
                         nextactivity.PutExtra("text", items[ps].ServerName);
                         nextactivity.PutExtra("start", items[ps].RealName);
-                        nextactivity.PutExtra("txtsearch", txtSearch.Text);
+                        nextactivity.PutExtra("txtsearch", ((search_result)context).txtSearch.Text);
 
                        
                         
@@ -117,9 +115,9 @@ namespace App7
 		List<AuthorClass> tableItems=new List<AuthorClass>();
 
         /// <summary>
-        /// Static so the adapter's click handler, a nested class, can read the search text.
+        /// The adapter's click handler, a nested class, reads the search text through its context.
         /// </summary>
-        static TextView txtSearch;
+        TextView txtSearch;
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -153,6 +151,7 @@ namespace App7
                 if (readah.Read())
                     txthint = readah["tit"].ToString();
                 txtSearch.Hint = "بحث في " + txthint;
+                readah.Close();
             }
             con.Close();
 

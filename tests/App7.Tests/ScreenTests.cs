@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Android.Widget;
 using AndroidHost;
 using Xunit;
 
@@ -80,6 +81,12 @@ namespace App7.Tests
 		{
 			var phone = Book (0);
 			Assert.Equal (new[] { "باب الصبر", "باب الشكر", "باب التواضع" }, Texts (phone.Screen, "Text1"));
+			// A row view that scrolling hands on to another row drills into the row it now shows.
+			var list = phone.Top.FindViewById<ListView> (Resource.Id.listView1);
+			list.Adapter.GetView (1, list.GetChildAt (0), list);
+			Assert.Contains ("toast: لا توجد عناوين فرعية....", phone.Run ("tap listView1 0 Image"));
+			Assert.Equal (3, Texts (phone.Screen, "Text1").Length);
+
 			Assert.Equal (new[] { "باب الصبر" }, Texts (phone.Run ("type textView1 الصبر"), "Text1"));
 			Assert.Equal (new[] { "باب الصبر", "فصل في فضل الصبر", "فصل في أقسام الصبر" }, Texts (phone.Run ("tap go"), "Text1"));
 			Assert.Equal (3, Texts (phone.Run ("type textView1"), "Text1").Length);
@@ -87,6 +94,9 @@ namespace App7.Tests
 			Assert.Equal (new[] { "فصل في فضل الصبر", "فصل في أقسام الصبر" }, Texts (phone.Run ("tap listView1 0 Image"), "Text1"));
 			Assert.Contains ("toast: لا توجد عناوين فرعية....", phone.Run ("tap listView1 1 Image"));
 			Assert.Equal (2, Texts (phone.Screen, "Text1").Length);
+			// Typing goes back to level 2, and the arrow then drills from there.
+			Do (phone, "type textView1 الصبر");
+			Assert.Equal (new[] { "فصل في فضل الصبر", "فصل في أقسام الصبر" }, Texts (phone.Run ("tap listView1 0 Image"), "Text1"));
 
 			var page = phone.Run ("tap listView1 1");
 			Assert.StartsWith ("activity: nass", page);
@@ -123,12 +133,13 @@ namespace App7.Tests
 			screen = phone.Run ("tap btnIndex");
 			Assert.StartsWith ("activity: bookmark", screen);
 			Assert.Contains ("toast: تم الاضافة كعلامة مرجعية", screen);
-			// The menu saves the row id, the marked-up text and the heading; the button the page number and the text shown.
-			Assert.Equal (new[] { "صفحة 2", "صفحة 4" }, Texts (screen, "textView10"));
+			// Both save the row id and the heading; the menu the marked-up text, the button the text shown.
+			Assert.Equal (new[] { "صفحة 2", "صفحة 2" }, Texts (screen, "textView10"));
 			Assert.Equal (new[] { Sabr, "[باب الصبر] قال الحكيم: الصبر مفتاح الفرج ثم قال: من صبر ظفر ." }, Texts (screen, "textView3"));
-			Assert.Equal (new[] { "مجموعة الأخلاق" }, Texts (screen, "txtcount"));
+			Assert.Equal (new[] { "مجموعة الأخلاق", "مجموعة الأخلاق" }, Texts (screen, "txtcount"));
+			Assert.Contains ("textView3 TextView \"صفحة 4\"", phone.Run ("tap content_listView1 1"));
 			// The page closed itself when it saved.
-			Assert.StartsWith ("activity: Recites", phone.Run ("back"));
+			Assert.StartsWith ("activity: Recites", Do (phone, "back", "back"));
 		}
 
 		[Fact]
@@ -136,7 +147,7 @@ namespace App7.Tests
 		{
 			var phone = Book (0);
 			Assert.Contains ("size=23", phone.Run ("tap listView1 0"));
-			Assert.Contains ("textSizeDialog SeekBar progress=30/50", phone.Run ("menu Fontsize"));
+			Assert.Contains ("textSizeDialog SeekBar progress=23/50", phone.Run ("menu Fontsize"));
 			var screen = phone.Run ("seek textSizeDialog 40");
 			Assert.Contains ("dialog:", screen);
 			Assert.Contains (Sabr + "\" size=40", screen);
@@ -147,7 +158,8 @@ namespace App7.Tests
 		public void J10_BookSearchListsTheBooksPassagesInRedAndOpensOne ()
 		{
 			var phone = Book (0);
-			Assert.Empty (Texts (Do (phone, "tap listView1 0", "menu Content"), "textView3"));
+			// The empty box lists every passage of the range (ids 1 to 10).
+			Assert.Equal (9, Texts (Do (phone, "tap listView1 0", "menu Content"), "textView3").Length);
 			var rows = Texts (phone.Run ("type editTextSearch الصبر"), "textView3");
 			Assert.Equal (3, rows.Length);
 			Assert.All (rows, row => Assert.Contains ("{red}الصبر{/red}", row));
@@ -190,21 +202,22 @@ namespace App7.Tests
 		public void J12_BookmarksOpenAndLongPressDeletesUntilNoneAreLeft ()
 		{
 			var phone = Book (0);
-			Do (phone, "tap listView1 0", "menu BookMarkitem", "tap addButton", "menu BookMarkitem", "back", "back");
+			// Past the first pages a row's id and _id differ (here 9 and 8): the bookmark keeps the id.
+			Do (phone, "tap listView1 2", "menu BookMarkitem", "tap addButton", "menu BookMarkitem", "back", "back");
 			var screen = phone.Run ("tap bookmark");
 			Assert.StartsWith ("activity: bookmark", screen);
-			Assert.Equal (new[] { "صفحة 2", "صفحة 3" }, Texts (screen, "textView10"));
+			Assert.Equal (new[] { "صفحة 8", "صفحة 9" }, Texts (screen, "textView10"));
 
 			var page = phone.Run ("tap content_listView1 1");
 			Assert.StartsWith ("activity: nass", page);
-			Assert.Contains ("textView3 TextView \"صفحة 5\"", page);
+			Assert.Contains ("textView3 TextView \"صفحة 10\"", page);
 			Assert.Contains ("textView2 TextView \"مجموعة الأخلاق\"", page);
 			phone.Run ("back");
 
 			Assert.Contains ("dialog: \"تحرير\"\n  item 0 \"حذف هذه العلامة\"", phone.Run ("hold content_listView1 0"));
 			screen = phone.Run ("pick 0");
 			Assert.Contains ("toast: تم الحذف", screen);
-			Assert.Equal (new[] { "صفحة 3" }, Texts (screen, "textView10"));
+			Assert.Equal (new[] { "صفحة 9" }, Texts (screen, "textView10"));
 			screen = Do (phone, "hold content_listView1 0", "pick 0");
 			Assert.StartsWith ("activity: mybook", screen);
 			Assert.Contains ("toast: تم الحذف\ntoast: لا توجد علامات مرجعية", screen);
@@ -274,6 +287,12 @@ namespace App7.Tests
 
 			// The last row (15) runs to the book's end less one (19).
 			Assert.Equal (new[] { "فصل في غسل اليدين" }, Texts (Book (1).Run ("tap listView1 1 Image"), "Text1"));
+
+			// A deeper list's last row (4) runs to its parent's end (5), leaving out the next chapter's entries (6).
+			phone = Book (0);
+			Phone.Scalar ("INSERT INTO title VALUES (6, 'فرع من باب الشكر', 4)");
+			phone.Run ("tap listView1 0 Image");
+			Assert.Contains ("toast: لا توجد عناوين فرعية....", phone.Run ("tap listView1 1 Image"));
 		}
 
 		[Fact]
@@ -303,15 +322,15 @@ namespace App7.Tests
 		}
 
 		[Fact]
-		public void DeletingABookmarkRemovesEveryBookmarkOfItsPage ()
+		public void DeletingABookmarkRemovesThatOneAlone ()
 		{
-			// The button saves the page number (4), the menu the row id (here 4 too).
+			// Two bookmarks of the same page (2).
 			var phone = Book (0);
 			Do (phone, "tap listView1 0", "tap btnIndex", "tap content_listView1 0", "menu BookMarkitem", "back", "back", "back");
-			Assert.Equal (new[] { "صفحة 4", "صفحة 4" }, Texts (phone.Run ("tap bookmark"), "textView10"));
+			Assert.Equal (new[] { "صفحة 2", "صفحة 2" }, Texts (phone.Run ("tap bookmark"), "textView10"));
 			var screen = Do (phone, "hold content_listView1 1", "pick 0");
-			Assert.StartsWith ("activity: mybook", screen);
-			Assert.Contains ("toast: تم الحذف\ntoast: لا توجد علامات مرجعية", screen);
+			Assert.StartsWith ("activity: bookmark", screen);
+			Assert.Equal (new[] { "[باب الصبر] قال الحكيم: الصبر مفتاح الفرج ثم قال: من صبر ظفر ." }, Texts (screen, "textView3"));
 		}
 	}
 }
