@@ -68,7 +68,7 @@ namespace App7
 
 
             Intent intentW = new Intent(this, typeof(nass));
-            LnaguageClass search = new LnaguageClass();
+            LanguageClass search = new LanguageClass();
  
             // Both branches run the same search. SearchList turns a null query into an empty one.
             if (txt_Search != null)
@@ -193,7 +193,7 @@ namespace App7
     /// Query helpers over majamie.db on external storage. Each method opens its own connection and
     /// returns a new list.
     /// </summary>
-    class LnaguageClass
+    class LanguageClass
     {
         int LanguageSelect=1;
         bool flag;

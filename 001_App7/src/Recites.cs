@@ -28,7 +28,7 @@ namespace App7
         /// </summary>
         static List<AuthorClass> tableItems = new List<AuthorClass>();
         static int plus = 0;
-        static LnaguageClass recitesn = new LnaguageClass();
+        static LanguageClass recitesn = new LanguageClass();
         static int lvl ;
         private static string start;
         private static string end;
@@ -68,7 +68,7 @@ namespace App7
             {
                 Intent mainIntent = new Intent(this, typeof(nass));
                 mainIntent.PutExtra("txtsearch", txtSearch.Text);
-                LnaguageClass lang = new LnaguageClass();
+                LanguageClass lang = new LanguageClass();
 
                 // Calls the overload without a level, unlike the level-2 call made when the text
                 // changes.
@@ -83,7 +83,7 @@ namespace App7
             {
                 Intent mainIntent = new Intent(this, typeof(nass));
                 mainIntent.PutExtra("txtsearch", txtSearch.Text);
-                LnaguageClass lang = new LnaguageClass();
+                LanguageClass lang = new LanguageClass();
 
                 lvl = 2;
                 tableItems = recitesn.AutherList(txtSearch.Text, 2, start, end);

@@ -215,7 +215,7 @@ namespace App7
 
             string intent_search = Intent.GetStringExtra("txtsearch");
 
-            LnaguageClass lc = new LnaguageClass();
+            LanguageClass lc = new LanguageClass();
             tableItems = lc.AutherList();
 
             tb = Typeface.CreateFromAsset(Assets, "font11.otf");
@@ -259,7 +259,7 @@ namespace App7
              // afterwards does not change what is shown.
              _swipeListView.Adapter = new HomeScreenAdapter(this, tableItems);
             
-            LnaguageClass swlang = new LnaguageClass();
+            LanguageClass swlang = new LanguageClass();
             _swipeListView.FrontViewClicked += HandleFrontViewClicked;
             _swipeListView.BackViewClicked += HandleBackViewClicked; 
             _swipeListView.ItemOpenStarted += HandleOpen; 

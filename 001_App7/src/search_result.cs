@@ -166,7 +166,7 @@ namespace App7
                 nextactivity.PutExtra("txtsearch", txtSearch.Text);
                
                
-                LnaguageClass cls = new LnaguageClass();
+                LanguageClass cls = new LanguageClass();
                 // txthint is passed as the scope, so it is the book title when one was found, or
                 // null/empty for all books.
                 tableItems= cls.SearchList(txtSearch.Text, txthint);
