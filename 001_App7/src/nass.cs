@@ -53,13 +53,13 @@ namespace App7
 
             ISharedPreferences savedPreferences = PreferenceManager.GetDefaultSharedPreferences(this);
             int savedFontSize = savedPreferences.GetInt("FontSize", 23);
-            nasstext.TextSize = (float)savedFontSize;
+            nasstext.TextSize = savedFontSize;
 
             RelativeLayout linLayout = FindViewById<RelativeLayout>(Resource.Id.linspinner);
             RelativeLayout linLayout2 = FindViewById<RelativeLayout>(Resource.Id.layQaems);
 
-            Button Abutton = FindViewById<Button>(Resource.Id.addButton);
-            Button next = FindViewById<Button>(Resource.Id.btnIndex);
+            Button next = FindViewById<Button>(Resource.Id.addButton);
+            Button bookmarkButton = FindViewById<Button>(Resource.Id.btnIndex);
 
             nasstext.Click += delegate
             {
@@ -113,7 +113,7 @@ namespace App7
 
             // Throws ArgumentOutOfRangeException when no row matches the requested id, because
             // index is then empty.
-            text = index[0].ToString();
+            text = index[0];
             int pagetxt1 = Convert.ToInt16(pagetxt);
 
             if (Intent.GetStringExtra("startlvl1") !=  null)
@@ -165,7 +165,7 @@ namespace App7
             nasstext.Typeface = sb;
             pageText.Text = "صفحة " + pagenum;
 
-                Abutton.Click += (param0, param1) =>
+                next.Click += (sender, args) =>
                 {
 
                     db = "majamie.db";
@@ -200,7 +200,7 @@ namespace App7
                     // When the next _id has no row, the page stays as it is.
                     try
                     {
-                        text = index[0].ToString();
+                        text = index[0];
                     }
                     catch(ArgumentOutOfRangeException e)
                     {
@@ -255,7 +255,7 @@ namespace App7
 
                 Button pre = FindViewById<Button>(Resource.Id.btnpre);
 
-                pre.Click += (param0, param1) =>
+                pre.Click += (sender, args) =>
                 {
 
                     db = "majamie.db";
@@ -289,7 +289,7 @@ namespace App7
                     }
                     try
                     {
-                        text = index[0].ToString();
+                        text = index[0];
                     }
                     catch(ArgumentOutOfRangeException e)
                     {
@@ -343,7 +343,7 @@ namespace App7
                 };
          
             
-                next.Click += (param0, param1) =>
+                bookmarkButton.Click += (sender, args) =>
                 {
                     // The activity is finished before the bookmark is written. The handler still
                     // uses its fields, and then opens the bookmark list.
@@ -355,22 +355,22 @@ namespace App7
                     conn = new SqliteConnection(connectionString);
                     conn.Open();
 
-                    SqliteCommand SqlPassword = new SqliteCommand();
-                    SqlPassword.Connection = conn;
+                    SqliteCommand insertCmd = new SqliteCommand();
+                    insertCmd.Connection = conn;
                     string sqlInsert = "INSERT INTO BOOKMARK (page,nass,book) VALUES (@page, @nass,@book)";
 
-                    SqlPassword.CommandText = sqlInsert;
-                    SqlPassword.CommandType = CommandType.Text;
+                    insertCmd.CommandText = sqlInsert;
+                    insertCmd.CommandType = CommandType.Text;
 
 
                     // Stores the shown row's id and the heading, as the "Add bookmark" menu item does.
-                    SqlPassword.Parameters.Add(new SqliteParameter("@page", Convert.ToInt32(page)));
+                    insertCmd.Parameters.Add(new SqliteParameter("@page", page));
                     // nasstext.Text is the rendered text, without the HTML markup, while the menu
                     // path stores the marked-up text.
-                    SqlPassword.Parameters.Add(new SqliteParameter("@nass", nasstext.Text));
-                    SqlPassword.Parameters.Add(new SqliteParameter("@book", head));
+                    insertCmd.Parameters.Add(new SqliteParameter("@nass", nasstext.Text));
+                    insertCmd.Parameters.Add(new SqliteParameter("@book", head));
 
-                    SqlPassword.ExecuteNonQuery();
+                    insertCmd.ExecuteNonQuery();
 
                     string text = "تم الاضافة كعلامة مرجعية";
                     if (conn.State != ConnectionState.Closed)
@@ -419,23 +419,23 @@ namespace App7
                     SqliteConnection conn = new SqliteConnection(connectionString);
                     conn.Open();
 
-                    SqliteCommand SqlPassword = new SqliteCommand();
-                    SqlPassword.Connection = conn;
+                    SqliteCommand insertCmd = new SqliteCommand();
+                    insertCmd.Connection = conn;
                     string sqlInsert = "INSERT INTO BOOKMARK (page,nass,book) VALUES (@page, @nass,@book)";
 
-                    SqlPassword.CommandText = sqlInsert;
-                    SqlPassword.CommandType = CommandType.Text;
+                    insertCmd.CommandText = sqlInsert;
+                    insertCmd.CommandType = CommandType.Text;
 
 
                     // page holds the id of the shown row, not the page number on screen.
-                    SqlPassword.Parameters.Add(new SqliteParameter("@page", Convert.ToInt32(page)));
-                    SqlPassword.Parameters.Add(new SqliteParameter("@nass", text));
-                    SqlPassword.Parameters.Add(new SqliteParameter("@book", head));
+                    insertCmd.Parameters.Add(new SqliteParameter("@page", page));
+                    insertCmd.Parameters.Add(new SqliteParameter("@nass", text));
+                    insertCmd.Parameters.Add(new SqliteParameter("@book", head));
 
                     
                     try
                     {
-                        SqlPassword.ExecuteNonQuery();
+                        insertCmd.ExecuteNonQuery();
                     }catch(Exception e)
                     {
                         conn.Close();
@@ -481,7 +481,7 @@ namespace App7
                         // Progress above does not save a value.
                         if (e.FromUser)
                         {
-                            nasstext.TextSize = (float)(e.Progress);
+                            nasstext.TextSize = e.Progress;
                             // Saves on every step of the drag. Apply writes in the background,
                             // without blocking the UI thread.
                             this.SaveData(e.Progress);
