@@ -64,9 +64,10 @@ namespace App7
                     holder = new ViewHolder();
                     holder.book= view.FindViewById<TextView>(Resource.Id.Text1);
                     holder.btn_search_show = view.FindViewById<Button>(Resource.Id.search_show);
-                    var ebtn_search_show = holder.btn_search_show;
-                    EventHandler btn_search_show_Click = null;
-                    btn_search_show_Click = (sender, e) =>
+                    // The click handler is attached only when the row view is first inflated;
+                    // recycled views reuse it, so it must read the row from the button Tag and
+                    // never capture position.
+                    holder.btn_search_show.Click += (sender, e) =>
                     {
                         Button b = (Button)sender;
                         // Tag holds the row position set in GetView on every bind, so a recycled
@@ -86,21 +87,16 @@ namespace App7
                         context.StartActivity(nextactivity);
                         
                     };
-                    // The click handler is attached only when the row view is first inflated;
-                    // recycled views reuse it, so it must read the row from the button Tag and
-                    // never capture position.
-                    ebtn_search_show.Click += btn_search_show_Click;
                     view.Tag = holder;
                 }
                 else
                 {
                     holder = (ViewHolder)view.Tag;
                 }
-                string imageUrl = item.ImgUrl;
 
                 // Reset on every bind because convertView may belong to a different row.
                 holder.btn_search_show.Tag = position;
-                holder.book.TextFormatted = Android.Text.Html.FromHtml(imageUrl); ;
+                holder.book.TextFormatted = Android.Text.Html.FromHtml(item.ImgUrl);
                 holder.btn_search_show.TextFormatted = Android.Text.Html.FromHtml("وجد <br>" + item.ServerName);
                 return view;
             }
