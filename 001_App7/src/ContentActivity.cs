@@ -240,7 +240,7 @@ namespace App7
             List<AuthorClass> tableItems = new List<AuthorClass>();
             for (int i = 0; i < Table.Count; i++)
             {
-                tableItems.Add(new AuthorClass((Page[i]).ToString(), (Table[i]).ToString()));
+                tableItems.Add(new AuthorClass(Page[i], Table[i]));
             }
 
 
@@ -302,7 +302,7 @@ namespace App7
             List<AuthorClass> tableItems = new List<AuthorClass>();
             for (int i = 0; i < Table.Count; i++)
             {
-                tableItems.Add(new AuthorClass((Page[i]).ToString(), (Table[i]).ToString()));
+                tableItems.Add(new AuthorClass(Page[i], Table[i]));
             }
 
 
@@ -364,7 +364,7 @@ namespace App7
             List<AuthorClass> tableItems = new List<AuthorClass>();
             for (int i = 0; i < Table.Count; i++)
             {
-                tableItems.Add(new AuthorClass((Page[i]).ToString(), (Table[i]).ToString()));
+                tableItems.Add(new AuthorClass(Page[i], Table[i]));
             }
 
 
@@ -428,13 +428,13 @@ namespace App7
             {
                 try
                 {
-                    select = string.Format("select  count(nass)  from book where  id between {0} and {1}  and nass like '%' || @search || '%'", (Page[i]).ToString(), (Page[i + 1]).ToString());
+                    select = string.Format("select  count(nass)  from book where  id between {0} and {1}  and nass like '%' || @search || '%'", Page[i], Page[i + 1]);
 
 
                 }catch(Exception e)
                 {
 
-                    select = string.Format("select  count(nass)  from book where  id > {0} and nass like '%' || @search || '%'", (Page[i]).ToString());
+                    select = string.Format("select  count(nass)  from book where  id > {0} and nass like '%' || @search || '%'", Page[i]);
                 }
                 dbcmd01 = new SqliteCommand(select, dbcon);
                 dbcmd01.Parameters.AddWithValue("@search", SearchName);
@@ -450,11 +450,11 @@ namespace App7
                         // Fields are ServerName = count, RealName = start id, Count = next id and
                         // ImgUrl = title. For the last title, Count equals its own id, which the
                         // other queries treat as an open range.
-                        tableItems.Add(new AuthorClass(Count_, (Page[i]).ToString(), (Page[i + 1]).ToString(), (Table[i]).ToString()));
+                        tableItems.Add(new AuthorClass(Count_, Page[i], Page[i + 1], Table[i]));
 
                     }catch(Exception d)
                     {
-                        tableItems.Add(new AuthorClass(Count_, (Page[i]).ToString(), (Page[i]).ToString(), (Table[i]).ToString()));
+                        tableItems.Add(new AuthorClass(Count_, Page[i], Page[i], Table[i]));
 
                     }
                 }
@@ -537,7 +537,7 @@ namespace App7
             for (int i = 0; i < Table.Count; i++)
             {
                 // Fields are ServerName = highlighted passage and RealName = id.
-                tableItems.Add(new AuthorClass((Table[i]).ToString(), (Page[i]).ToString()));
+                tableItems.Add(new AuthorClass(Table[i], Page[i]));
             }
 
 
@@ -589,7 +589,7 @@ namespace App7
             // Count - 1 leaves out the last level 1 title. An empty table gives an empty list.
             for (int i = 0; i < Table.Count-1; i++)
             {
-                MobileModelList.Add(new AuthorClass((Page[i]).ToString(), (Table[i]).ToString()));
+                MobileModelList.Add(new AuthorClass(Page[i], Table[i]));
             }
 
             dbcon.Close();

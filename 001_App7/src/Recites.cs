@@ -86,7 +86,7 @@ namespace App7
                 LanguageClass lang = new LanguageClass();
 
                 lvl = 2;
-                tableItems = recitesn.AutherList(txtSearch.Text, 2, start, end);
+                tableItems = recitesn.AutherList(txtSearch.Text, lvl, start, end);
                 listView.Adapter = null;
                 listView.Adapter = new HomeScreenAdapter(this, tableItems);
             };

@@ -41,7 +41,7 @@ namespace App7
             m_web.Settings.SetSupportZoom(false);
             m_web.Settings.LoadWithOverviewMode = false;
             m_web.Settings.UseWideViewPort = false;
-            m_web.ScrollBarStyle = (ScrollbarStyles)(ScrollbarStyles.OutsideOverlay);
+            m_web.ScrollBarStyle = ScrollbarStyles.OutsideOverlay;
             m_web.ScrollbarFadingEnabled = false;
         }
 

@@ -60,7 +60,7 @@ namespace App7
             //3.2- Read data
             //Remember: First Open, Second Execute Query, Third Exexute Reader
             SqliteCommand dbcmd01 = new SqliteCommand(
-               string.Format("SELECT nass,page,book,rowid FROM bookmark    "), dbcon);
+               "SELECT nass,page,book,rowid FROM bookmark    ", dbcon);
             // Each row adds one entry to each of the four lists, so they always have the same
             // length and index i refers to the same row in all of them.
             SqliteDataReader reader01 = dbcmd01.ExecuteReader();
@@ -83,7 +83,7 @@ namespace App7
                 // The argument order sets the mapping ServerName = page, RealName = passage text,
                 // Count = book, ImgUrl = rowid. The adapter and both click handlers read the fields
                 // by this mapping.
-                Listbookmark.Add(new AuthorClass((Page[i]).ToString(), (Table[i]).ToString(), (Book[i]).ToString(), (Row[i]).ToString()));
+                Listbookmark.Add(new AuthorClass(Page[i], Table[i], Book[i], Row[i]));
             }
 
             // An empty bookmark table closes the screen and shows a toast instead of an empty
@@ -121,7 +121,7 @@ namespace App7
             builder.SetTitle("تحرير");
            
             // There is only one menu entry, so any selection deletes.
-            builder.SetItems(items, (objectt, args) =>
+            builder.SetItems(items, (sender, args) =>
             {
                
                 //The name of our database

@@ -194,8 +194,8 @@ namespace App7
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            string id = "majamie.db";
-            string dbpath = System.IO.Path.Combine(Android.OS.Environment.ExternalStorageDirectory + Java.IO.File.Separator, id);
+            string dbName = "majamie.db";
+            string dbpath = System.IO.Path.Combine(Android.OS.Environment.ExternalStorageDirectory + Java.IO.File.Separator, dbName);
 
 
 
@@ -334,7 +334,7 @@ namespace App7
                 seekBar.ProgressChanged += (sender, e) => {
                     // Only user drags are saved; setting Progress in code does not write the
                     // preference.
-                    if (e.FromUser == true)
+                    if (e.FromUser)
                     {
                         SaveData(e.Progress);
 
