@@ -212,7 +212,6 @@ namespace App7
                 Android.OS.Environment.ExternalStorageDirectory + Java.IO.File.Separator,   //Use this path because it doesn't delete after re-install app 
                 DATABASE_NAME);
             string connectionString = string.Format("Data Source={0}", pathToDatabase);
-            //2.2- Set a connection
 
             SqliteConnection dbcon = new SqliteConnection(connectionString);
 
@@ -222,8 +221,6 @@ namespace App7
             List<String> Page = new List<String>();
 
 
-            //<-Get Data Function->
-            //3.2- Read data
             //Remember: First Open, Second Execute Query, Third Exexute Reader
          SqliteCommand dbcmd01 = new SqliteCommand(
           "SELECT tit,id FROM title WHERE lvl = 1", dbcon);
@@ -262,7 +259,6 @@ namespace App7
                 Android.OS.Environment.ExternalStorageDirectory + Java.IO.File.Separator,   //Use this path because it doesn't delete after re-install app 
                 DATABASE_NAME);
             string connectionString = string.Format("Data Source={0}", pathToDatabase);
-            //2.2- Set a connection
 
             SqliteConnection dbcon = new SqliteConnection(connectionString);
 
@@ -284,8 +280,6 @@ namespace App7
             List<String> Page = new List<String>();
 
 
-            //<-Get Data Function->
-            //3.2- Read data
             SqliteCommand dbcmd01 = new SqliteCommand(select, dbcon);
             // A null query becomes empty, and LIKE '%%' matches every non-null title.
             dbcmd01.Parameters.AddWithValue("@search", searchHead ?? "");
@@ -327,7 +321,6 @@ namespace App7
                 Android.OS.Environment.ExternalStorageDirectory + Java.IO.File.Separator,   //Use this path because it doesn't delete after re-install app 
                 DATABASE_NAME);
             string connectionString = string.Format("Data Source={0}", pathToDatabase);
-            //2.2- Set a connection
 
             SqliteConnection dbcon = new SqliteConnection(connectionString);
 
@@ -391,7 +384,6 @@ namespace App7
                 Android.OS.Environment.ExternalStorageDirectory + Java.IO.File.Separator,   //Use this path because it doesn't delete after re-install app 
                 DATABASE_NAME);
             string connectionString = string.Format("Data Source={0}", pathToDatabase);
-            //2.2- Set a connection
 
             SqliteConnection dbcon = new SqliteConnection(connectionString);
 
@@ -494,8 +486,6 @@ namespace App7
             string select = "";
             List<AuthorClass> tableItems = new List<AuthorClass>();
 
-            //<-Get Data Function->
-            //3.2- Read data
             //Remember: First Open, Second Execute Query, Third Exexute Reader
             SqliteCommand dbcmd01 = new SqliteCommand(select, dbcon);
             SqliteDataReader reader01;
@@ -560,7 +550,6 @@ namespace App7
                 Android.OS.Environment.ExternalStorageDirectory + Java.IO.File.Separator,   //Use this path because it doesn't delete after re-install app 
                 DATABASE_NAME);
             string connectionString = string.Format("Data Source={0}", pathToDatabase);
-            //2.2- Set a connection
 
             SqliteConnection dbcon = new SqliteConnection(connectionString);
 
@@ -569,8 +558,6 @@ namespace App7
             List<String> Table = new List<String>();
             List<String> Page = new List<String>();
 
-            //<-Get Data Function->
-            //3.2- Read data
             //Remember: First Open, Second Execute Query, Third Exexute Reader
 
             SqliteCommand dbcmd01 = new SqliteCommand(

@@ -43,7 +43,6 @@ namespace App7
                 Android.OS.Environment.ExternalStorageDirectory + Java.IO.File.Separator,   //Use this path because it doesn't delete after re-install app 
                 DATABASE_NAME);
             string connectionString = string.Format("Data Source={0}", pathToDatabase);
-            //2.2- Set a connection
 
             SqliteConnection dbcon = new SqliteConnection(connectionString);
 
@@ -56,8 +55,6 @@ namespace App7
 
 
 
-            //<-Get Data Function->
-            //3.2- Read data
             //Remember: First Open, Second Execute Query, Third Exexute Reader
             SqliteCommand dbcmd01 = new SqliteCommand(
                "SELECT nass,page,book,rowid FROM bookmark    ", dbcon);
@@ -135,7 +132,6 @@ namespace App7
                 // e.Position comes from the long click that opened the dialog, not from the
                 // dialog's own item index.
                 AuthorClass item = Listbookmark[e.Position];
-                //2.2- Set a connection
 
                 SqliteConnection dbcon1 = new SqliteConnection(connectionString);
 
